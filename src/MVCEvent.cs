@@ -1,0 +1,7 @@
+namespace DRARATEC.Presentation.Services.MVCFramework
+{
+	public enum MVCEvent
+	{
+		IW_UPDATE_INSTALLED_INFO
+	}
+}
