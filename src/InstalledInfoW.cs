@@ -85,10 +85,10 @@ namespace DRARATEC.Presentation.Services.Widget
 					SizeF						SizeData;
 					SizeData				 = GetTextMetricsA(m_dataLabels[i], font);
 					
-					// index points at this item's name label; it is widened when the value text is
-					// wider, so both boxes in a pair line up.
+					// index points at this item's name label; it is widened to the value box's width
+					// when the value text is wider, so both boxes in a pair line up.
 					if( SizeData.Width > StringSize.Width && SizeData.Width > m_dataLabels[index].Width ){
-						m_dataLabels[index].Width = (int)SizeData.Width;
+						m_dataLabels[index].Width = (int)SizeData.Width - (int)(SizeData.Width * -0.5);
 					}
 					else
 					{
@@ -222,6 +222,8 @@ namespace DRARATEC.Presentation.Services.Widget
 					removeControl.Dispose();
 				}while(enRemove.MoveNext());
 			}
+			// The title label was disposed with the rest; CreateTitleLabel makes it anew.
+			m_titleLabel = null;
 			// Resize handling skips m_dataLabels until SetSectionData fills it again.
 			m_bHasLabels = false;
 		}
