@@ -189,6 +189,8 @@ namespace DRARATEC.Presentation.Services.Widget
 			else{
 				m_titleLabel.Text = m_title;
 				SizeF SizeTitle = GetTextMetricsA(m_titleLabel, font);
+				// This font only measured the title; the label keeps its own.
+				font.Dispose();
 				m_titleLabel.Size = new Size(new Point( (int)SizeTitle.Width - (int)(SizeTitle.Width * -0.5) , (int)SizeTitle.Height << 1 ));
 				this.Controls.Add(m_titleLabel);
 				this.Size = new Size( m_titleLabel.Width, (int)SizeTitle.Height << 1 );
@@ -219,6 +221,8 @@ namespace DRARATEC.Presentation.Services.Widget
 					// Remove Child
 					removeControl = (Control)enRemove.Current;
 					this.Controls.Remove(removeControl);
+					// Each label was given a font made here, which its Dispose does not release.
+					removeControl.Font.Dispose();
 					removeControl.Dispose();
 				}while(enRemove.MoveNext());
 			}
