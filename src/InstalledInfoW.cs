@@ -17,7 +17,7 @@ namespace DRARATEC.Presentation.Services.Widget
 		public void					Initialize(){
 			m_bHasLabels = false;
 			base.Resize += new EventHandler(OnResizeEvent);
-			RegisterHandler(MVCEvent.IW_UPDATE_INSTALLED_INFO, new DRARATEC.Presentation.Services.MVCFramework.EventProcessor(On_UpdateInstalledInfo));
+			RegisterHandler(MVCEvent.IW_UPDATE_INSTALLED_INFO, new EventProcessor(On_UpdateInstalledInfo));
 			m_title = null;
 			m_bHasLabels = false;
 			m_titleLabel = null;
@@ -157,9 +157,9 @@ namespace DRARATEC.Presentation.Services.Widget
 				}
 			}
 		}
-		private void On_UpdateInstalledInfo(DRARATEC.Presentation.Services.MVCFramework.IMVCComponent source, DRARATEC.Presentation.Services.MVCFramework.MVCArgs args)
+		private void On_UpdateInstalledInfo(IMVCComponent source, MVCArgs args)
 		{
-			if( args.GetDataType() == (int) DRARATEC.Presentation.Services.MVCFramework.MVCID.SECTION_DATA ){
+			if( args.GetDataType() == (int) MVCID.SECTION_DATA ){
 				SectionData data = (SectionData)args.GetData();
 				System.Collections.IEnumerable dataList = data.GetInstalledInfoCollection();
 				this.SetSectionData(dataList);
