@@ -67,9 +67,9 @@ namespace DRARATEC.Presentation.Services.Widget
 						maxWidth = (int)StringSize.Width;
 					}
 
-					// Box width is text width plus half of it, since subtracting w * -0.5 adds
-					// w/2: a 100 px name gets a 150 px box. Height is half the title height.
-					m_dataLabels[i].Size = new Size( new Point( (int)StringSize.Width - (int)(StringSize.Width * -0.5), m_titleLabel.Height/2 ));
+					// Box width is text width plus half of it: a 100 px name gets a 150 px box.
+					// Height is half the title height.
+					m_dataLabels[i].Size = new Size( new Point( (int)StringSize.Width + (int)(StringSize.Width / 2), m_titleLabel.Height/2 ));
 					m_dataLabels[i].BorderStyle = BorderStyle.FixedSingle ;
 					m_dataLabels[i].TextAlign = ContentAlignment.MiddleCenter;
 
@@ -88,7 +88,7 @@ namespace DRARATEC.Presentation.Services.Widget
 					// index points at this item's name label; it is widened to the value box's width
 					// when the value text is wider, so both boxes in a pair line up.
 					if( SizeData.Width > StringSize.Width && SizeData.Width > m_dataLabels[index].Width ){
-						m_dataLabels[index].Width = (int)SizeData.Width - (int)(SizeData.Width * -0.5);
+						m_dataLabels[index].Width = (int)SizeData.Width + (int)(SizeData.Width / 2);
 					}
 					else
 					{
@@ -97,7 +97,7 @@ namespace DRARATEC.Presentation.Services.Widget
 						SizeData.Width = StringSize.Width;
 					}
 
-					m_dataLabels[i].Size	= new Size( new Point( (int)SizeData.Width - (int)(SizeData.Width * -0.5), m_titleLabel.Height/2 ));
+					m_dataLabels[i].Size	= new Size( new Point( (int)SizeData.Width + (int)(SizeData.Width / 2), m_titleLabel.Height/2 ));
 					m_dataLabels[i].BorderStyle = BorderStyle.FixedSingle ;
 					m_dataLabels[i].TextAlign = ContentAlignment.MiddleCenter;
 					
@@ -180,20 +180,20 @@ namespace DRARATEC.Presentation.Services.Widget
 				SizeF SizeTitle = GetTextMetricsA(m_titleLabel, font);
 				// The box is twice the text height, leaving room for the two rows of data boxes
 				// beside it.
-				m_titleLabel.Size = new Size(new Point( (int)SizeTitle.Width - (int)(SizeTitle.Width * -0.5) , (int)SizeTitle.Height << 1 ));
+				m_titleLabel.Size = new Size(new Point( (int)SizeTitle.Width + (int)(SizeTitle.Width / 2) , (int)SizeTitle.Height * 2 ));
 				this.Controls.Add(m_titleLabel);
 				// The panel shrinks back to the title alone; SetSectionData widens it again as
 				// pairs are added.
-				this.Size = new Size( m_titleLabel.Width, (int)SizeTitle.Height << 1 );
+				this.Size = new Size( m_titleLabel.Width, (int)SizeTitle.Height * 2 );
 			}
 			else{
 				m_titleLabel.Text = m_title;
 				SizeF SizeTitle = GetTextMetricsA(m_titleLabel, font);
 				// This font only measured the title; the label keeps its own.
 				font.Dispose();
-				m_titleLabel.Size = new Size(new Point( (int)SizeTitle.Width - (int)(SizeTitle.Width * -0.5) , (int)SizeTitle.Height << 1 ));
+				m_titleLabel.Size = new Size(new Point( (int)SizeTitle.Width + (int)(SizeTitle.Width / 2) , (int)SizeTitle.Height * 2 ));
 				this.Controls.Add(m_titleLabel);
-				this.Size = new Size( m_titleLabel.Width, (int)SizeTitle.Height << 1 );
+				this.Size = new Size( m_titleLabel.Width, (int)SizeTitle.Height * 2 );
 			}
 		}
 
