@@ -60,8 +60,7 @@ namespace DRARATEC.Presentation.Services.Widget
 					m_dataLabels[i].Font = font;
 					m_dataLabels[i].Text = data.GetTitle();
 					m_dataLabels[i].Location = new Point( x, 0 );
-					SizeF siz = GetTextMetricsA(m_dataLabels[i], font);
-					StringSize = siz;
+					StringSize = GetTextMetricsA(m_dataLabels[i], font);
 
 					if( (int)StringSize.Width > maxWidth ){
 						maxWidth = (int)StringSize.Width;
@@ -82,8 +81,7 @@ namespace DRARATEC.Presentation.Services.Widget
 					m_dataLabels[i].Text	 = data.GetData();
 					m_dataLabels[i].Location = new Point( x, y );
 					
-					SizeF						SizeData;
-					SizeData				 = GetTextMetricsA(m_dataLabels[i], font);
+					SizeF SizeData = GetTextMetricsA(m_dataLabels[i], font);
 					
 					// index points at this item's name label; it is widened to the value box's width
 					// when the value text is wider, so both boxes in a pair line up.
